@@ -1,11 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using Configuracion;
 namespace Protocolo
 {
     [System.ComponentModel.TypeConverter(typeof(System.ComponentModel.ExpandableObjectConverter))]
-    public class ConfiguracionPortero : Configuracion.Configuracion
+    public class ConfiguracionPortero : Configuracion
     {
         private bool _Comandos1Digito;
         private string _CodigoLuz;

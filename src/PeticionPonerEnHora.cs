@@ -1,5 +1,5 @@
 using System;
-using Mensaje;
+using static Protocolo.Mensaje;
 
 namespace Protocolo
 {

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using Mensaje;
+using static Protocolo.Mensaje;
 
 namespace Protocolo
 {

@@ -1,4 +1,4 @@
-using Mensaje;
+using static Protocolo.Mensaje;
 
 namespace Protocolo
 {
