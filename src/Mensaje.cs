@@ -694,12 +694,27 @@ namespace Protocolo
                             }
                             else
                             {
-                                // Value items other than byte are added with their default value
-                                // and consume no bytes.
+                                // Value items are read as Serializar writes them: byte, ushort,
+                                // and enums in one byte with EnumEnUnByte, else two.
                                 if (leido.GetType() == typeof(byte))
                                 {
                                     byte tdato = datos[ponleido++];
                                     leido = tdato;
+                                }
+                                else if (leido.GetType() == typeof(ushort))
+                                {
+                                    ushort tdato = datos[ponleido++];
+                                    tdato |= (ushort)(datos[ponleido++] << 8);
+                                    leido = tdato;
+                                }
+                                else if (leido.GetType().IsEnum)
+                                {
+                                    int tdato = datos[ponleido++];
+                                    if (leido.GetType().GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(EnumEnUnByteAttribute)) == null)
+                                    {
+                                        tdato |= datos[ponleido++] << 8;
+                                    }
+                                    leido = Enum.ToObject(leido.GetType(), tdato);
                                 }
                             }
                             tlista.Add(leido);

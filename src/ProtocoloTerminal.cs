@@ -631,6 +631,7 @@ namespace Protocolo
 			_EstadoProtocolo = EstadoProtocolo.ESPERANDOACK;
 
 			_SecuenciaAckEsperada = _Mensaje[0];
+			_SecuenciaRxEsperada = _Mensaje[0];
 		}
 
 		/// <summary>

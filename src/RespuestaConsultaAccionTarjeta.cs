@@ -3,7 +3,7 @@ namespace Protocolo
     /// <summary>
     /// Message for the card-action query that carries only the node.
     /// </summary>
-    public class RespuestaConsultaAccionTarjeta:Peticion
+    public class RespuestaConsultaAccionTarjeta:Respuesta
     {
         [Mensaje.CampoProtocolo]
         public byte Nodo{get;private set;}

@@ -23,8 +23,9 @@ namespace Protocolo.Tests
         public List<Peticion> Peticiones = new List<Peticion>();
         public List<Respuesta> Respuestas = new List<Respuesta>();
         public int Errores, Finalizadas;
+        public bool FSK;
 
-        public void ActivarFSK(bool activar) { }
+        public void ActivarFSK(bool activar) { FSK = activar; }
         public void TransmitirSilencio(int duracion) { }
 
         /// <summary>
@@ -34,7 +35,12 @@ namespace Protocolo.Tests
         public void TransmitirFSK(byte[] datos)
         {
             Tramas.Add(datos);
-            byte[] linea = Alterar(datos);
+            Entregar(Alterar(datos));
+        }
+
+        /// <summary>Puts bytes on the line towards the other end, as if this end sent them.</summary>
+        public void Entregar(byte[] linea)
+        {
             Cola.Enqueue(() =>
             {
                 for (int i = 0; linea != null && i < linea.Length; i++)
