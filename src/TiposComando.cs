@@ -1,8 +1,8 @@
 namespace Protocolo
 {
     /// <summary>
-    /// Request codes. Codes 0 to 7 belong to the packets in Paquetes.cs and those from 0x40 to
-    /// MNS; every code is distinct, since ProtocoloTerminal finds a request's class by its code.
+    /// Request codes. Codes 0 to 7 belong to the packets in Paquetes.cs and 0x40 to 0x45 to MNS;
+    /// every code is distinct, since ProtocoloTerminal finds a request's class by its code.
     /// </summary>
     public enum TipoPeticionTCP
     {
