@@ -14,8 +14,9 @@ namespace Protocolo.Tests
         /// </summary>
         static T IdaYVuelta<T>(T cfg, T vacia) where T : Configuracion
         {
-            Dictionary<int, string> pares = Serializar(cfg).ToDictionary(p => p.IDParametro, p => p.Valor);
-            Deserializar(Serializar(cfg), vacia);
+            List<ParConfig> lista = Serializar(cfg);
+            Dictionary<int, string> pares = lista.ToDictionary(p => p.IDParametro, p => p.Valor);
+            Deserializar(lista, vacia);
             Dictionary<int, string> leidos = Serializar(vacia).ToDictionary(p => p.IDParametro, p => p.Valor);
             Assert.All(pares, p => Assert.Equal(p.Value, leidos[p.Key]));
             return vacia;

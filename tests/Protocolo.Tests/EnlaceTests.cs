@@ -15,6 +15,14 @@ namespace Protocolo.Tests
             return (ushort)(trama[3] | (trama[4] << 8));
         }
 
+        /// <summary>A copy of the frame with its CRC byte, the one before FIN, changed.</summary>
+        static byte[] ConCrcErroneo(byte[] trama)
+        {
+            byte[] mal = (byte[])trama.Clone();
+            mal[mal.Length - 2] ^= 1;
+            return mal;
+        }
+
         class PeticionPrueba : Peticion
         {
             public PeticionPrueba() : base(0xFE) { }
@@ -88,7 +96,7 @@ namespace Protocolo.Tests
         {
             Linea l = new Linea();
             l.Terminal.Responder = p => new RespuestaNumPruebas(1);
-            l.Centro.Alterar = d => { l.Centro.Alterar = x => x; byte[] mal = (byte[])d.Clone(); mal[mal.Length - 2] ^= 1; return mal; };
+            l.Centro.Alterar = d => { l.Centro.Alterar = x => x; return ConCrcErroneo(d); };
 
             l.Centro.Protocolo.EnviarPeticion(new PeticionNumPruebas());
             l.Vaciar();
@@ -103,7 +111,7 @@ namespace Protocolo.Tests
         public void MaxRepsNacksTerminanEnErrorEnvio()
         {
             Linea l = new Linea();
-            l.Centro.Alterar = d => { byte[] mal = (byte[])d.Clone(); mal[mal.Length - 2] ^= 1; return mal; };
+            l.Centro.Alterar = ConCrcErroneo;
 
             l.Centro.Protocolo.EnviarPeticion(new PeticionNumPruebas());
             l.Vaciar();
