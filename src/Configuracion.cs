@@ -121,14 +121,14 @@ namespace Protocolo
                 else
                 {
                     object valorcfg = pinfo.GetValue(cfg, null);
-                    // The Max check applies only when the value's text parses as an int. Parse
+                    // The Max check applies only when the value's text parses as a long. Parse
                     // failures are ignored, and only a value above Maximo throws.
                     Max max= pinfo.GetCustomAttributes(false).FirstOrDefault(x => x.GetType() == typeof(Max)) as Max;
                     if (max != null)
                     {
                         try
                         {
-                            int valorint = int.Parse(valorcfg.ToString());
+                            long valorint = long.Parse(valorcfg.ToString());
                             if (valorint > max.Maximo)
                                 throw new ArgumentOutOfRangeException(pinfo.Name, valorcfg, "Se ha excedido el valor máximo en el parámetro. Máximo: " + max.Maximo);
                         }
@@ -216,7 +216,7 @@ namespace Protocolo
                 else
                 {
                     ParConfig par = parametros.FirstOrDefault(x => x.IDParametro == idparam.Parametro);
-                    if (par != null)
+                    if (par != null || (pinfo.PropertyType.IsClass && pinfo.PropertyType != typeof(string)))
                     {
                         if (pinfo.PropertyType == typeof(string))
                         {
@@ -225,8 +225,8 @@ namespace Protocolo
                         else if (pinfo.PropertyType.IsClass)
                         {
 
-                            // Fills the existing nested object in place. This runs only when a
-                            // pair with the class property's own ID is present.
+                            // Fills the existing nested object in place. Serializar writes no
+                            // pair for the class property's own ID, so none is needed here.
                             Deserializar(parametros, pinfo.GetValue(cfg, null));
                         }
                         else if (pinfo.PropertyType.IsEnum)
@@ -378,7 +378,7 @@ namespace Protocolo
         internal sealed class Max : Attribute
         {
             /// <summary>
-            /// Serializar throws ArgumentOutOfRangeException when an int-parsable value is above
+            /// Serializar throws ArgumentOutOfRangeException when a long-parsable value is above
             /// this limit.
             /// </summary>
             public int Maximo { get; set; }

@@ -670,8 +670,8 @@ namespace Protocolo
                     // defaults stay, including the door module 255, even if 100+pos exists.
                     if (pc == null) return;
                     else valorTemp = UInt32.Parse(pc.Valor.ToString());
-                    // ControlAccesos is always set to true on load, whatever bit 1 holds.
-                    cfg.ControlAccesos = true;
+                    // ControlAccesos is read back from bit 1, as Serializar writes it.
+                    cfg.ControlAccesos = (valorTemp & (1 << 1)) != 0;
 
                     uint parModuloApertura = 0;
                     ParConfig tempParconfig = parametros.FirstOrDefault(x => x.IDParametro == 100 + pos);
@@ -803,7 +803,7 @@ namespace Protocolo
                     {
                         cfg.InvertirSalida = true;
                     }
-                    cfg.ControlAccesos = true;
+                    cfg.ControlAccesos = (valorTemp & (1 << 25)) != 0;
 
 
                 }
@@ -1031,9 +1031,9 @@ namespace Protocolo
                     }
 
                     pc = parametros.FirstOrDefault(x => x.IDParametro == 100 + pos);
-                    // If 100+pos is missing, valorTemp still holds the 1340+pos value and is
-                    // decoded as lock and light targets. Both cases share the same UInt32.MaxValue
-                    // test for no data.
+                    // If 100+pos is missing, valorTemp is UInt32.MaxValue, the no-data value, and
+                    // the lock and light targets keep their defaults.
+                    valorTemp = UInt32.MaxValue;
                     if (pc != null) valorTemp = UInt32.Parse(pc.Valor.ToString());
                     if (valorTemp != UInt32.MaxValue)
                     {

@@ -406,8 +406,7 @@ namespace Protocolo
         internal sealed class EnumEnUnByteAttribute : Attribute { }
 
         /// <summary>
-        /// Fixed byte length of a byte[] field. Reading requires it; writing pads up to it but does
-        /// not truncate.
+        /// Fixed byte length of a byte[] field. Reading requires it; writing pads or cuts to it.
         /// </summary>
         [AttributeUsage(AttributeTargets.Property, Inherited = false, AllowMultiple=false)]
         internal sealed class TamañoAttribute : Attribute
@@ -511,19 +510,20 @@ namespace Protocolo
                     else if (pi.PropertyType == typeof(byte[]))
                     {
                         // conta stays -1 with no size attribute, so the array is written with no
-                        // padding. A null array writes only padding.
+                        // padding. Otherwise it is cut or padded to Tamaño. A null array writes
+                        // only padding.
                         int ponusado = 0, conta = -1;
                         Array tdato = (Array)pi.GetValue(elemento, null);
-                        if(tdato!=null){
-                            for (ponusado = 0; ponusado < tdato.Length; ponusado++)
-                            {
-                                buffer.Add(tdato.GetValue(ponusado));
-                            }
-                        }
                         Object atributo = pi.GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(TamañoAttribute));
                         if (atributo != null)
                         {
                             conta = (atributo as TamañoAttribute).Tamaño;
+                        }
+                        if(tdato!=null){
+                            for (ponusado = 0; ponusado < tdato.Length && ponusado != conta; ponusado++)
+                            {
+                                buffer.Add(tdato.GetValue(ponusado));
+                            }
                         }
                         if (conta != -1)
                         {
@@ -629,9 +629,9 @@ namespace Protocolo
                     else if (pi.PropertyType == typeof(string))
                     {
                         int tlong = datos[ponleido++];
-                        // Length-prefixed ASCII. The offset is not moved past the text, so the
-                        // next field is read from inside the string bytes.
+                        // Length-prefixed ASCII. The offset then moves past the text.
                         pi.SetValue(elemento, Encoding.ASCII.GetString(datos, ponleido, tlong), null);
+                        ponleido += tlong;
                     }
                     else if (pi.PropertyType == typeof(DateTime))
                     {
@@ -695,7 +695,7 @@ namespace Protocolo
                             else
                             {
                                 // Value items are read as Serializar writes them: byte, ushort,
-                                // and enums in one byte with EnumEnUnByte, else two.
+                                // uint and int, and enums in one byte with EnumEnUnByte, else two.
                                 if (leido.GetType() == typeof(byte))
                                 {
                                     byte tdato = datos[ponleido++];
@@ -706,6 +706,14 @@ namespace Protocolo
                                     ushort tdato = datos[ponleido++];
                                     tdato |= (ushort)(datos[ponleido++] << 8);
                                     leido = tdato;
+                                }
+                                else if (leido.GetType() == typeof(uint) || leido.GetType() == typeof(int))
+                                {
+                                    uint tdato = datos[ponleido++];
+                                    tdato |= (uint)(datos[ponleido++] << 8);
+                                    tdato |= (uint)(datos[ponleido++] << 16);
+                                    tdato |= (uint)(datos[ponleido++] << 24);
+                                    leido = leido is int ? (object)(int)tdato : tdato;
                                 }
                                 else if (leido.GetType().IsEnum)
                                 {

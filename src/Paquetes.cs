@@ -41,9 +41,8 @@ namespace Protocolo
             // When the address is below 0x0C00 the uint wraps to a large value and the length
             // check below rejects it.
             offset -= 0x0C00;
-            // Only the first byte is range-checked; a match within 5 bytes of the end throws when
-            // the later bytes are read.
-            if (offset < firmware.Length && firmware[offset] == 'N' && firmware[offset + 1] == 'E' && firmware[offset + 2] == 'X')
+            // The mark and the version, six bytes in all, must lie inside the image.
+            if (offset < firmware.Length - 5 && firmware[offset] == 'N' && firmware[offset + 1] == 'E' && firmware[offset + 2] == 'X')
             {
                 if (firmware[offset + 3] == 'Z' || firmware[offset + 3] == '2' || firmware[offset + 3] == '3' || firmware[offset + 3] == '7')
                 {

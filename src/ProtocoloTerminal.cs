@@ -813,10 +813,9 @@ namespace Protocolo
 			else if(_EstadoProtocolo==EstadoProtocolo.RECIBIENDO)
 			{
 				Console.WriteLine("Comando OK");
+				// OnComandoRecibido sends the response and waits for its ACK. An unknown command
+				// gets no response, so the state stays RECIBIENDO.
 				OnComandoRecibido ();
-				// OnComandoRecibido has already sent the response and set this state. Setting it
-				// again also covers an unknown command, for which no response is sent.
-				_EstadoProtocolo = EstadoProtocolo.ESPERANDOACK;
 			}
 		}
 

@@ -64,6 +64,8 @@ namespace Protocolo.Tests
             ConfiguracionPortero.Periferico.ConfiguracionTecladoNX9450 teclado = new ConfiguracionPortero.Periferico.ConfiguracionTecladoNX9450 { ModuloLector = 4, AccesoPin = true, ModuloApertura = 1, SalidaApertura = 3 };
             cfg.Perifericos.Add(new ConfiguracionPortero.Periferico { NumSerie = 0x12000001, Configuracion = placa });
             cfg.Perifericos.Add(new ConfiguracionPortero.Periferico { NumSerie = 0x0C000002, Configuracion = teclado });
+            cfg.Perifericos.Add(new ConfiguracionPortero.Periferico { NumSerie = 0x01000003, Configuracion = new ConfiguracionPortero.Periferico.ConfiguracionRFID { ControlAccesos = false } });
+            cfg.Perifericos.Add(new ConfiguracionPortero.Periferico { NumSerie = 0x04000004, Configuracion = new ConfiguracionPortero.Periferico.ConfiguracionRFIDIO { ControlAccesos = false } });
 
             ConfiguracionPortero leida = IdaYVuelta(cfg, new ConfiguracionPortero());
 
@@ -87,7 +89,16 @@ namespace Protocolo.Tests
             Assert.DoesNotContain(pares, p => p.IDParametro == 1);
             Assert.Equal("112", pares.Single(p => p.IDParametro == 10).Valor);
             Assert.Equal(new uint[] { 5, 6, 0, 0, 0, 0, 0, 0 }, leida.UCRs);
+
+            List<ParConfig> anidados = new List<ParConfig>();
+            Serializar(new ConAnidada { Dentro = { Valor = 9 } }, ref anidados);
+            ConAnidada anidada = new ConAnidada();
+            Deserializar(anidados, anidada);
+            Assert.Equal(9u, anidada.Dentro.Valor);
         }
+
+        public class Anidada { [IDParametro(41)] public uint Valor { get; set; } }
+        public class ConAnidada { [IDParametro(40)] public Anidada Dentro { get; set; } = new Anidada(); }
 
         [Fact]
         public void FlotanteViajaEnComaFijaConSigno()

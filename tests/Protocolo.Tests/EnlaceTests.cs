@@ -177,6 +177,12 @@ namespace Protocolo.Tests
             l.Vaciar();
 
             Assert.IsType<PeticionDesconocida>(Assert.Single(l.Terminal.Peticiones));
+
+            l.Centro.Protocolo.SalirEsperandoRespuesta();
+            l.Terminal.Responder = p => new RespuestaNumPruebas(1);
+            l.Centro.Protocolo.EnviarPeticion(new PeticionNumPruebas());
+            l.Vaciar();
+            Assert.Single(l.Centro.Respuestas);
         }
 
         [Fact]

@@ -24,6 +24,10 @@ namespace Protocolo.Tests
             Assert.Equal(new object[] { evento.Fecha, Origen.GAS, FlagsEvento.LLAMADA }, new object[] { e.Fecha, e.Origen, e.Flags });
             Assert.Equal(new byte[] { 0xAA, 0, 0, 0, 0, 0, 0, 0 }, e.DatosEvento);
             Assert.Equal(new byte[] { 0x00, 0x20, 0x10, 0x00, 2, 7, 8 }, new PeticionEscribirFirmware(0x2000, new List<byte> { 7, 8 }, 0x0300).Datos);
+
+            LeerTeleprogTexto texto = new LeerTeleprogTexto { Valor = new byte[40], Resultado = ResultadoTeleprogramacionVal.TELEPROG_CORRECTA };
+            RespuestaLeerTeleprogTexto textos = new RespuestaLeerTeleprogTexto { Datos = new RespuestaLeerTeleprogTexto(new List<LeerTeleprogTexto> { texto }).Datos };
+            Assert.Equal(ResultadoTeleprogramacionVal.TELEPROG_CORRECTA, Assert.Single(textos.Parametros).Resultado);
         }
 
         [Fact]
