@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using static Protocolo.Mensaje;
-using System.Collections.Generic;
 
 namespace Protocolo
 {
