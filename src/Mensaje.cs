@@ -451,7 +451,7 @@ namespace Protocolo
             ArrayList buffer = new ArrayList();
             foreach (PropertyInfo pi in elemento.GetType().GetProperties())
             {
-                if (pi.GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(CampoProtocoloAttribute)) != null)
+                if (pi.GetCustomAttributes(false).FirstOrDefault(x => x.GetType() == typeof(CampoProtocoloAttribute)) != null)
                 {
                     if (pi.PropertyType == typeof(byte))
                     {
@@ -493,7 +493,7 @@ namespace Protocolo
                     }
                     else if (pi.PropertyType.IsEnum)
                     {
-                        if (pi.PropertyType.GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(EnumEnUnByteAttribute)) == null)
+                        if (pi.PropertyType.GetCustomAttributes(false).FirstOrDefault(x => x.GetType() == typeof(EnumEnUnByteAttribute)) == null)
                         {
                             // Casting the boxed enum to int only works when the enum's underlying
                             // type is int.
@@ -514,7 +514,7 @@ namespace Protocolo
                         // only padding.
                         int ponusado = 0, conta = -1;
                         Array tdato = (Array)pi.GetValue(elemento, null);
-                        Object atributo = pi.GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(TamañoAttribute));
+                        Object atributo = pi.GetCustomAttributes(false).FirstOrDefault(x => x.GetType() == typeof(TamañoAttribute));
                         if (atributo != null)
                         {
                             conta = (atributo as TamañoAttribute).Tamaño;
@@ -569,7 +569,7 @@ namespace Protocolo
                             }
                             else if (dato.GetType().IsEnum)
                             {
-                                if (dato.GetType().GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(EnumEnUnByteAttribute)) == null)
+                                if (dato.GetType().GetCustomAttributes(false).FirstOrDefault(x => x.GetType() == typeof(EnumEnUnByteAttribute)) == null)
                                 {
                                     int tdato = (int)dato;
                                     buffer.Add((byte)(tdato & 0xff));
@@ -605,7 +605,7 @@ namespace Protocolo
             int ponleido = offset;
             foreach (PropertyInfo pi in elemento.GetType().GetProperties())
             {
-                if (pi.GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(CampoProtocoloAttribute)) != null)
+                if (pi.GetCustomAttributes(false).FirstOrDefault(x => x.GetType() == typeof(CampoProtocoloAttribute)) != null)
                 {
                     if (pi.PropertyType == typeof(byte))
                     {
@@ -646,7 +646,7 @@ namespace Protocolo
                     }
                     else if (pi.PropertyType.IsEnum)
                     {
-                        if (pi.PropertyType.GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(EnumEnUnByteAttribute)) == null)
+                        if (pi.PropertyType.GetCustomAttributes(false).FirstOrDefault(x => x.GetType() == typeof(EnumEnUnByteAttribute)) == null)
                         {
                             // The value is boxed as ushort, not as the enum type, so SetValue only
                             // accepts it when the runtime converts it to the property type.
@@ -662,7 +662,7 @@ namespace Protocolo
                     }
                     else if (pi.PropertyType == typeof(byte[]))
                     {
-                        Object atributo = pi.GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(TamañoAttribute));
+                        Object atributo = pi.GetCustomAttributes(false).FirstOrDefault(x => x.GetType() == typeof(TamañoAttribute));
                         if (atributo == null)
                         {
                             throw new Exception("es necesario definir el tamaño de campos tipo array");
@@ -718,7 +718,7 @@ namespace Protocolo
                                 else if (leido.GetType().IsEnum)
                                 {
                                     int tdato = datos[ponleido++];
-                                    if (leido.GetType().GetCustomAttributes(false).FirstOrDefault(x => (x as Attribute).GetType() == typeof(EnumEnUnByteAttribute)) == null)
+                                    if (leido.GetType().GetCustomAttributes(false).FirstOrDefault(x => x.GetType() == typeof(EnumEnUnByteAttribute)) == null)
                                     {
                                         tdato |= datos[ponleido++] << 8;
                                     }

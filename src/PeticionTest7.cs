@@ -51,7 +51,7 @@ namespace Protocolo
             // zeroed.
             for (; i < Datos7.Length; i++)
             {
-                Datos7[i] = (byte)0;
+                Datos7[i] = 0;
             }
         }
     }
