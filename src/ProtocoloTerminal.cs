@@ -527,7 +527,7 @@ namespace Protocolo
 
 		private void EnviarACK(byte secuencia)
 		{
-			Enviar(0, null, secuencia);
+			Enviar(Mensaje.ACK, null, secuencia);
 		}
 
 		private void EnviarNACK(ushort comandomal, byte secuencia)
@@ -538,7 +538,7 @@ namespace Protocolo
 			datos[0] = (byte)(comandomal & 0xFF);
 			datos[1] = (byte)((comandomal >> 8) & 0xFF);
 
-			Enviar(0xFFFF, datos, secuencia);
+			Enviar(Mensaje.NACK, datos, secuencia);
 		}
 
 		public void IniciarTransmision()
@@ -664,7 +664,7 @@ namespace Protocolo
 
 			// A frame carrying command 0xFFFF is never answered with a NACK even if corrupt, so
 			// two ends that both see bad frames cannot NACK each other forever.
-			if((crc != _Mensaje[_Pos-1] || !tamanoOk) && comandobase != 0xFFFF)
+			if((crc != _Mensaje[_Pos-1] || !tamanoOk) && comandobase != Mensaje.NACK)
 			{
 				//Hay un error. Actuamos en consecuencia
 				Console.WriteLine("Enviando NACK {0} {1}", _Mensaje[_Pos-1].ToString("X2"), crc.ToString("X2"));
@@ -673,7 +673,7 @@ namespace Protocolo
 			}
 
 			//Recibido un NACK
-			if(comandobase == 0xFFFF)
+			if(comandobase == Mensaje.NACK)
 			{
 				Console.WriteLine("NACK. Reenviando");
 				if(_NumReps==MaxReps)
@@ -718,7 +718,7 @@ namespace Protocolo
 			}
 
 			//Caso donde estamos esperando un ACK
-			if((_EstadoProtocolo == EstadoProtocolo.ESPERANDOACK)&&(comandobase==0x0000))
+			if((_EstadoProtocolo == EstadoProtocolo.ESPERANDOACK)&&(comandobase==Mensaje.ACK))
 			{
 				// An ACK with another sequence number is dropped and the state stays ESPERANDOACK,
 				// so the retransmit timer keeps running.
