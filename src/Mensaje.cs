@@ -22,7 +22,7 @@ namespace Protocolo
 		public FlagsEvento Flags { get; set; }
         /// <summary>
         /// Always 8 bytes on the wire; shorter arrays are zero-padded on write, longer ones are
-        /// written whole and shift every later field.
+        /// cut to 8.
         /// </summary>
         [Mensaje.TamañoAttribute(8)]
         [Mensaje.CampoProtocoloAttribute]
